@@ -1,13 +1,235 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
+using Thrift;
 using Thrift.Protocol;
 
 namespace Evernote.EDAM.NoteStore {
 
   public partial class NoteStore {
 
+  public class Client
+  {
+    protected TProtocol iprot_;
+    protected TProtocol oprot_;
+
+    public Client(TProtocol prot)
+    {
+      iprot_ = prot;
+      oprot_ = prot;
+    }
+
+    public List<Evernote.EDAM.Type.Notebook> listNotebooks(string authenticationToken)
+    {
+      listNotebooks_args args = new listNotebooks_args();
+      args.AuthenticationToken = authenticationToken;
+      listNotebooks_result result = new listNotebooks_result();
+      Call("listNotebooks", args, result);
+      if (result.__isset.success) {
+        return result.Success;
+      }
+      if (result.__isset.userException) {
+        throw result.UserException;
+      }
+      throw new TApplicationException(TApplicationException.ExceptionType.MissingResult, "listNotebooks failed: unknown result");
+    }
+
+    public Evernote.EDAM.Type.Notebook createNotebook(string authenticationToken, Evernote.EDAM.Type.Notebook notebook)
+    {
+      createNotebook_args args = new createNotebook_args();
+      args.AuthenticationToken = authenticationToken;
+      args.Notebook = notebook;
+      createNotebook_result result = new createNotebook_result();
+      Call("createNotebook", args, result);
+      if (result.__isset.success) {
+        return result.Success;
+      }
+      if (result.__isset.userException) {
+        throw result.UserException;
+      }
+      throw new TApplicationException(TApplicationException.ExceptionType.MissingResult, "createNotebook failed: unknown result");
+    }
+
+    public NoteList findNotes(string authenticationToken, NoteFilter filter, int offset, int maxNotes)
+    {
+      findNotes_args args = new findNotes_args();
+      args.AuthenticationToken = authenticationToken;
+      args.Filter = filter;
+      args.Offset = offset;
+      args.MaxNotes = maxNotes;
+      findNotes_result result = new findNotes_result();
+      Call("findNotes", args, result);
+      if (result.__isset.success) {
+        return result.Success;
+      }
+      if (result.__isset.userException) {
+        throw result.UserException;
+      }
+      throw new TApplicationException(TApplicationException.ExceptionType.MissingResult, "findNotes failed: unknown result");
+    }
+
+    public Evernote.EDAM.Type.Note createNote(string authenticationToken, Evernote.EDAM.Type.Note note)
+    {
+      createNote_args args = new createNote_args();
+      args.AuthenticationToken = authenticationToken;
+      args.Note = note;
+      createNote_result result = new createNote_result();
+      Call("createNote", args, result);
+      if (result.__isset.success) {
+        return result.Success;
+      }
+      if (result.__isset.userException) {
+        throw result.UserException;
+      }
+      throw new TApplicationException(TApplicationException.ExceptionType.MissingResult, "createNote failed: unknown result");
+    }
+
+    public Evernote.EDAM.Type.Note updateNote(string authenticationToken, Evernote.EDAM.Type.Note note)
+    {
+      updateNote_args args = new updateNote_args();
+      args.AuthenticationToken = authenticationToken;
+      args.Note = note;
+      updateNote_result result = new updateNote_result();
+      Call("updateNote", args, result);
+      if (result.__isset.success) {
+        return result.Success;
+      }
+      if (result.__isset.userException) {
+        throw result.UserException;
+      }
+      throw new TApplicationException(TApplicationException.ExceptionType.MissingResult, "updateNote failed: unknown result");
+    }
+
+    public SyncState getSyncState(string authenticationToken)
+    {
+      getSyncState_args args = new getSyncState_args();
+      args.AuthenticationToken = authenticationToken;
+      getSyncState_result result = new getSyncState_result();
+      Call("getSyncState", args, result);
+      if (result.__isset.success) {
+        return result.Success;
+      }
+      if (result.__isset.userException) {
+        throw result.UserException;
+      }
+      throw new TApplicationException(TApplicationException.ExceptionType.MissingResult, "getSyncState failed: unknown result");
+    }
+
+    /// <summary>
+    /// Sends one Call message and reads the reply into result; an Exception reply is thrown.
+    /// </summary>
+    private void Call(string name, TBase args, TBase result)
+    {
+      oprot_.WriteMessageBegin(new TMessage(name, TMessageType.Call, 0));
+      args.Write(oprot_);
+      oprot_.WriteMessageEnd();
+      oprot_.Transport.Flush();
+
+      TMessage msg = iprot_.ReadMessageBegin();
+      if (msg.Type == TMessageType.Exception) {
+        TApplicationException x = TApplicationException.Read(iprot_);
+        iprot_.ReadMessageEnd();
+        throw x;
+      }
+      result.Read(iprot_);
+      iprot_.ReadMessageEnd();
+    }
+  }
+
+
   public partial class updateResource_args : TBase
   {
+    private string authenticationToken;
+    private Evernote.EDAM.Type.Resource resource;
+
+    public Isset __isset;
+
+    public string AuthenticationToken
+    {
+      get
+      {
+        return authenticationToken;
+      }
+      set
+      {
+        __isset.authenticationToken = true;
+        this.authenticationToken = value;
+      }
+    }
+
+    public Evernote.EDAM.Type.Resource Resource
+    {
+      get
+      {
+        return resource;
+      }
+      set
+      {
+        __isset.resource = true;
+        this.resource = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.String) {
+              authenticationToken = iprot.ReadString();
+              __isset.authenticationToken = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              resource = new Evernote.EDAM.Type.Resource();
+              resource.Read(iprot);
+              __isset.resource = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("updateResource_args");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (authenticationToken != null && __isset.authenticationToken) {
+        field.Name = "authenticationToken";
+        field.Type = Thrift.Protocol.TType.String;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(authenticationToken);
+        oprot.WriteFieldEnd();
+      }
+      if (resource != null && __isset.resource) {
+        field.Name = "resource";
+        field.Type = Thrift.Protocol.TType.Struct;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        resource.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
 
     /// <summary>
     /// Text for logging only; it prints the authentication token as plain text, so keep this output
@@ -1318,6 +1540,1329 @@ namespace Evernote.EDAM.NoteStore {
         iprot.ReadFieldEnd();
       }
       iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("getResourceRecognition_result");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+
+      if (this.__isset.success) {
+        if (success != null) {
+          field.Name = "success";
+          field.Type = Thrift.Protocol.TType.String;
+          field.ID = 0;
+          oprot.WriteFieldBegin(field);
+          oprot.WriteBinary(success);
+          oprot.WriteFieldEnd();
+        }
+      }
+      else if (this.__isset.userException) {
+        if (userException != null) {
+          field.Name = "userException";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 1;
+          oprot.WriteFieldBegin(field);
+          userException.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      } 
+      else if (this.__isset.systemException) {
+        if (systemException != null) {
+          field.Name = "systemException";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 2;
+          oprot.WriteFieldBegin(field);
+          systemException.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      } 
+      else if (this.__isset.notFoundException) {
+        if (notFoundException != null) {
+          field.Name = "notFoundException";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 3;
+          oprot.WriteFieldBegin(field);
+          notFoundException.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      } 
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class listNotebooks_args : TBase
+  {
+    private string authenticationToken;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool authenticationToken;
+    }
+
+    public string AuthenticationToken
+    {
+      get
+      {
+        return authenticationToken;
+      }
+      set
+      {
+        __isset.authenticationToken = true;
+        this.authenticationToken = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.String) {
+              authenticationToken = iprot.ReadString();
+              __isset.authenticationToken = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("listNotebooks_args");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (authenticationToken != null && __isset.authenticationToken) {
+        field.Name = "authenticationToken";
+        field.Type = Thrift.Protocol.TType.String;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(authenticationToken);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class listNotebooks_result : TBase
+  {
+    private List<Evernote.EDAM.Type.Notebook> success;
+    private Evernote.EDAM.Error.EDAMUserException userException;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool success;
+      public bool userException;
+    }
+
+    public List<Evernote.EDAM.Type.Notebook> Success
+    {
+      get
+      {
+        return success;
+      }
+      set
+      {
+        __isset.success = true;
+        this.success = value;
+      }
+    }
+
+    public Evernote.EDAM.Error.EDAMUserException UserException
+    {
+      get
+      {
+        return userException;
+      }
+      set
+      {
+        __isset.userException = true;
+        this.userException = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 0:
+            if (field.Type == Thrift.Protocol.TType.List) {
+              {
+                success = new List<Evernote.EDAM.Type.Notebook>();
+                TList _list = iprot.ReadListBegin();
+                for( int _i = 0; _i < _list.Count; ++_i)
+                {
+                  Evernote.EDAM.Type.Notebook _elem = new Evernote.EDAM.Type.Notebook();
+                  _elem.Read(iprot);
+                  success.Add(_elem);
+                }
+                iprot.ReadListEnd();
+              }
+              __isset.success = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              userException = new Evernote.EDAM.Error.EDAMUserException();
+              userException.Read(iprot);
+              __isset.userException = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("listNotebooks_result");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+
+      if (this.__isset.success) {
+        if (success != null) {
+          field.Name = "success";
+          field.Type = Thrift.Protocol.TType.List;
+          field.ID = 0;
+          oprot.WriteFieldBegin(field);
+          {
+            oprot.WriteListBegin(new TList(Thrift.Protocol.TType.Struct, success.Count));
+            foreach (Evernote.EDAM.Type.Notebook _iter in success)
+            {
+              _iter.Write(oprot);
+            }
+            oprot.WriteListEnd();
+          }
+          oprot.WriteFieldEnd();
+        }
+      }
+      else if (this.__isset.userException) {
+        if (userException != null) {
+          field.Name = "userException";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 1;
+          oprot.WriteFieldBegin(field);
+          userException.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      } 
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class createNotebook_args : TBase
+  {
+    private string authenticationToken;
+    private Evernote.EDAM.Type.Notebook notebook;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool authenticationToken;
+      public bool notebook;
+    }
+
+    public string AuthenticationToken
+    {
+      get
+      {
+        return authenticationToken;
+      }
+      set
+      {
+        __isset.authenticationToken = true;
+        this.authenticationToken = value;
+      }
+    }
+
+    public Evernote.EDAM.Type.Notebook Notebook
+    {
+      get
+      {
+        return notebook;
+      }
+      set
+      {
+        __isset.notebook = true;
+        this.notebook = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.String) {
+              authenticationToken = iprot.ReadString();
+              __isset.authenticationToken = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              notebook = new Evernote.EDAM.Type.Notebook();
+              notebook.Read(iprot);
+              __isset.notebook = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("createNotebook_args");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (authenticationToken != null && __isset.authenticationToken) {
+        field.Name = "authenticationToken";
+        field.Type = Thrift.Protocol.TType.String;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(authenticationToken);
+        oprot.WriteFieldEnd();
+      }
+      if (notebook != null && __isset.notebook) {
+        field.Name = "notebook";
+        field.Type = Thrift.Protocol.TType.Struct;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        notebook.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class createNotebook_result : TBase
+  {
+    private Evernote.EDAM.Type.Notebook success;
+    private Evernote.EDAM.Error.EDAMUserException userException;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool success;
+      public bool userException;
+    }
+
+    public Evernote.EDAM.Type.Notebook Success
+    {
+      get
+      {
+        return success;
+      }
+      set
+      {
+        __isset.success = true;
+        this.success = value;
+      }
+    }
+
+    public Evernote.EDAM.Error.EDAMUserException UserException
+    {
+      get
+      {
+        return userException;
+      }
+      set
+      {
+        __isset.userException = true;
+        this.userException = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 0:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              success = new Evernote.EDAM.Type.Notebook();
+              success.Read(iprot);
+              __isset.success = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              userException = new Evernote.EDAM.Error.EDAMUserException();
+              userException.Read(iprot);
+              __isset.userException = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("createNotebook_result");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+
+      if (this.__isset.success) {
+        if (success != null) {
+          field.Name = "success";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 0;
+          oprot.WriteFieldBegin(field);
+          success.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      }
+      else if (this.__isset.userException) {
+        if (userException != null) {
+          field.Name = "userException";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 1;
+          oprot.WriteFieldBegin(field);
+          userException.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      } 
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class findNotes_args : TBase
+  {
+    private string authenticationToken;
+    private Evernote.EDAM.NoteStore.NoteFilter filter;
+    private int offset;
+    private int maxNotes;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool authenticationToken;
+      public bool filter;
+      public bool offset;
+      public bool maxNotes;
+    }
+
+    public string AuthenticationToken
+    {
+      get
+      {
+        return authenticationToken;
+      }
+      set
+      {
+        __isset.authenticationToken = true;
+        this.authenticationToken = value;
+      }
+    }
+
+    public Evernote.EDAM.NoteStore.NoteFilter Filter
+    {
+      get
+      {
+        return filter;
+      }
+      set
+      {
+        __isset.filter = true;
+        this.filter = value;
+      }
+    }
+
+    public int Offset
+    {
+      get
+      {
+        return offset;
+      }
+      set
+      {
+        __isset.offset = true;
+        this.offset = value;
+      }
+    }
+
+    public int MaxNotes
+    {
+      get
+      {
+        return maxNotes;
+      }
+      set
+      {
+        __isset.maxNotes = true;
+        this.maxNotes = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.String) {
+              authenticationToken = iprot.ReadString();
+              __isset.authenticationToken = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              filter = new Evernote.EDAM.NoteStore.NoteFilter();
+              filter.Read(iprot);
+              __isset.filter = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 3:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              offset = iprot.ReadI32();
+              __isset.offset = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 4:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              maxNotes = iprot.ReadI32();
+              __isset.maxNotes = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("findNotes_args");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (authenticationToken != null && __isset.authenticationToken) {
+        field.Name = "authenticationToken";
+        field.Type = Thrift.Protocol.TType.String;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(authenticationToken);
+        oprot.WriteFieldEnd();
+      }
+      if (filter != null && __isset.filter) {
+        field.Name = "filter";
+        field.Type = Thrift.Protocol.TType.Struct;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        filter.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.offset) {
+        field.Name = "offset";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 3;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(offset);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.maxNotes) {
+        field.Name = "maxNotes";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 4;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(maxNotes);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class findNotes_result : TBase
+  {
+    private Evernote.EDAM.NoteStore.NoteList success;
+    private Evernote.EDAM.Error.EDAMUserException userException;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool success;
+      public bool userException;
+    }
+
+    public Evernote.EDAM.NoteStore.NoteList Success
+    {
+      get
+      {
+        return success;
+      }
+      set
+      {
+        __isset.success = true;
+        this.success = value;
+      }
+    }
+
+    public Evernote.EDAM.Error.EDAMUserException UserException
+    {
+      get
+      {
+        return userException;
+      }
+      set
+      {
+        __isset.userException = true;
+        this.userException = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 0:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              success = new Evernote.EDAM.NoteStore.NoteList();
+              success.Read(iprot);
+              __isset.success = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              userException = new Evernote.EDAM.Error.EDAMUserException();
+              userException.Read(iprot);
+              __isset.userException = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("findNotes_result");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+
+      if (this.__isset.success) {
+        if (success != null) {
+          field.Name = "success";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 0;
+          oprot.WriteFieldBegin(field);
+          success.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      }
+      else if (this.__isset.userException) {
+        if (userException != null) {
+          field.Name = "userException";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 1;
+          oprot.WriteFieldBegin(field);
+          userException.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      } 
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class createNote_args : TBase
+  {
+    private string authenticationToken;
+    private Evernote.EDAM.Type.Note note;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool authenticationToken;
+      public bool note;
+    }
+
+    public string AuthenticationToken
+    {
+      get
+      {
+        return authenticationToken;
+      }
+      set
+      {
+        __isset.authenticationToken = true;
+        this.authenticationToken = value;
+      }
+    }
+
+    public Evernote.EDAM.Type.Note Note
+    {
+      get
+      {
+        return note;
+      }
+      set
+      {
+        __isset.note = true;
+        this.note = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.String) {
+              authenticationToken = iprot.ReadString();
+              __isset.authenticationToken = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              note = new Evernote.EDAM.Type.Note();
+              note.Read(iprot);
+              __isset.note = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("createNote_args");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (authenticationToken != null && __isset.authenticationToken) {
+        field.Name = "authenticationToken";
+        field.Type = Thrift.Protocol.TType.String;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(authenticationToken);
+        oprot.WriteFieldEnd();
+      }
+      if (note != null && __isset.note) {
+        field.Name = "note";
+        field.Type = Thrift.Protocol.TType.Struct;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        note.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class createNote_result : TBase
+  {
+    private Evernote.EDAM.Type.Note success;
+    private Evernote.EDAM.Error.EDAMUserException userException;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool success;
+      public bool userException;
+    }
+
+    public Evernote.EDAM.Type.Note Success
+    {
+      get
+      {
+        return success;
+      }
+      set
+      {
+        __isset.success = true;
+        this.success = value;
+      }
+    }
+
+    public Evernote.EDAM.Error.EDAMUserException UserException
+    {
+      get
+      {
+        return userException;
+      }
+      set
+      {
+        __isset.userException = true;
+        this.userException = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 0:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              success = new Evernote.EDAM.Type.Note();
+              success.Read(iprot);
+              __isset.success = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              userException = new Evernote.EDAM.Error.EDAMUserException();
+              userException.Read(iprot);
+              __isset.userException = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("createNote_result");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+
+      if (this.__isset.success) {
+        if (success != null) {
+          field.Name = "success";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 0;
+          oprot.WriteFieldBegin(field);
+          success.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      }
+      else if (this.__isset.userException) {
+        if (userException != null) {
+          field.Name = "userException";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 1;
+          oprot.WriteFieldBegin(field);
+          userException.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      } 
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class updateNote_args : TBase
+  {
+    private string authenticationToken;
+    private Evernote.EDAM.Type.Note note;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool authenticationToken;
+      public bool note;
+    }
+
+    public string AuthenticationToken
+    {
+      get
+      {
+        return authenticationToken;
+      }
+      set
+      {
+        __isset.authenticationToken = true;
+        this.authenticationToken = value;
+      }
+    }
+
+    public Evernote.EDAM.Type.Note Note
+    {
+      get
+      {
+        return note;
+      }
+      set
+      {
+        __isset.note = true;
+        this.note = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.String) {
+              authenticationToken = iprot.ReadString();
+              __isset.authenticationToken = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              note = new Evernote.EDAM.Type.Note();
+              note.Read(iprot);
+              __isset.note = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("updateNote_args");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (authenticationToken != null && __isset.authenticationToken) {
+        field.Name = "authenticationToken";
+        field.Type = Thrift.Protocol.TType.String;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(authenticationToken);
+        oprot.WriteFieldEnd();
+      }
+      if (note != null && __isset.note) {
+        field.Name = "note";
+        field.Type = Thrift.Protocol.TType.Struct;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        note.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class updateNote_result : TBase
+  {
+    private Evernote.EDAM.Type.Note success;
+    private Evernote.EDAM.Error.EDAMUserException userException;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool success;
+      public bool userException;
+    }
+
+    public Evernote.EDAM.Type.Note Success
+    {
+      get
+      {
+        return success;
+      }
+      set
+      {
+        __isset.success = true;
+        this.success = value;
+      }
+    }
+
+    public Evernote.EDAM.Error.EDAMUserException UserException
+    {
+      get
+      {
+        return userException;
+      }
+      set
+      {
+        __isset.userException = true;
+        this.userException = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 0:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              success = new Evernote.EDAM.Type.Note();
+              success.Read(iprot);
+              __isset.success = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              userException = new Evernote.EDAM.Error.EDAMUserException();
+              userException.Read(iprot);
+              __isset.userException = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("updateNote_result");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+
+      if (this.__isset.success) {
+        if (success != null) {
+          field.Name = "success";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 0;
+          oprot.WriteFieldBegin(field);
+          success.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      }
+      else if (this.__isset.userException) {
+        if (userException != null) {
+          field.Name = "userException";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 1;
+          oprot.WriteFieldBegin(field);
+          userException.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      } 
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class getSyncState_args : TBase
+  {
+    private string authenticationToken;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool authenticationToken;
+    }
+
+    public string AuthenticationToken
+    {
+      get
+      {
+        return authenticationToken;
+      }
+      set
+      {
+        __isset.authenticationToken = true;
+        this.authenticationToken = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.String) {
+              authenticationToken = iprot.ReadString();
+              __isset.authenticationToken = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("getSyncState_args");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (authenticationToken != null && __isset.authenticationToken) {
+        field.Name = "authenticationToken";
+        field.Type = Thrift.Protocol.TType.String;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(authenticationToken);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+
+  [Serializable]
+  public class getSyncState_result : TBase
+  {
+    private Evernote.EDAM.NoteStore.SyncState success;
+    private Evernote.EDAM.Error.EDAMUserException userException;
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool success;
+      public bool userException;
+    }
+
+    public Evernote.EDAM.NoteStore.SyncState Success
+    {
+      get
+      {
+        return success;
+      }
+      set
+      {
+        __isset.success = true;
+        this.success = value;
+      }
+    }
+
+    public Evernote.EDAM.Error.EDAMUserException UserException
+    {
+      get
+      {
+        return userException;
+      }
+      set
+      {
+        __isset.userException = true;
+        this.userException = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 0:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              success = new Evernote.EDAM.NoteStore.SyncState();
+              success.Read(iprot);
+              __isset.success = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.Struct) {
+              userException = new Evernote.EDAM.Error.EDAMUserException();
+              userException.Read(iprot);
+              __isset.userException = true;
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("getSyncState_result");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+
+      if (this.__isset.success) {
+        if (success != null) {
+          field.Name = "success";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 0;
+          oprot.WriteFieldBegin(field);
+          success.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      }
+      else if (this.__isset.userException) {
+        if (userException != null) {
+          field.Name = "userException";
+          field.Type = Thrift.Protocol.TType.Struct;
+          field.ID = 1;
+          oprot.WriteFieldBegin(field);
+          userException.Write(oprot);
+          oprot.WriteFieldEnd();
+        }
+      } 
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
     }
 
   }

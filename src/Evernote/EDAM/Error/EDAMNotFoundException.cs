@@ -1,0 +1,32 @@
+using System;
+using Thrift.Protocol;
+
+namespace Evernote.EDAM.Error {
+
+  [Serializable]
+  public class EDAMNotFoundException : Exception, TBase
+  {
+    public void Read (TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true) {
+        TField field = iprot.ReadFieldBegin();
+        if (field.Type ==  Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        TProtocolUtil.Skip(iprot, field.Type);
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("EDAMNotFoundException");
+      oprot.WriteStructBegin(struc);
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+
+}
