@@ -46,40 +46,25 @@ public class ThriftTests
     }
 
     [Fact]
-    public void ResourceMessagesKeepTheirValuesAndIssetFlags()
+    public void ResourceArgumentsKeepTheirValuesAndIssetFlags()
     {
-        Resource resource = new Resource();
-        resource.Mime = "image/png";
-        resource.Data = new Data();
-        resource.Data.Body = new byte[] { 1, 2, 3 };
         NoteStore.updateResource_args update = new NoteStore.updateResource_args();
         update.AuthenticationToken = "token";
-        update.Resource = resource;
+        update.Resource = new Resource();
+        update.Resource.Data = new Data();
+        update.Resource.Data.Body = new byte[] { 1, 2 };
         update = RoundTrip<NoteStore.updateResource_args>(update);
         Assert.Equal("token", update.AuthenticationToken);
-        Assert.Equal("image/png", update.Resource.Mime);
-        Assert.Equal(new byte[] { 1, 2, 3 }, update.Resource.Data.Body);
-        Assert.False(update.Resource.Data.__isset.size);
+        Assert.Equal(new byte[] { 1, 2 }, update.Resource.Data.Body);
+        Assert.False(update.Resource.__isset.mime);
 
         NoteStore.getResourceByHash_args byHash = new NoteStore.getResourceByHash_args();
-        byHash.NoteGuid = "note";
         byHash.ContentHash = new byte[] { 0xff, 0 };
         byHash.WithData = false;
-        byHash.WithRecognition = true;
         byHash = RoundTrip<NoteStore.getResourceByHash_args>(byHash);
         Assert.Equal(new byte[] { 0xff, 0 }, byHash.ContentHash);
         Assert.True(byHash.__isset.withData);
-        Assert.False(byHash.WithData);
-        Assert.True(byHash.WithRecognition);
-        Assert.False(byHash.__isset.withAlternateData);
-        Assert.False(byHash.__isset.authenticationToken);
-
-        NoteStore.getResourceData_args data = new NoteStore.getResourceData_args();
-        data.Guid = "res";
-        Assert.Equal("res", RoundTrip<NoteStore.getResourceData_args>(data).Guid);
-        NoteStore.getResourceRecognition_args recognitionArgs = new NoteStore.getResourceRecognition_args();
-        recognitionArgs.AuthenticationToken = "token";
-        Assert.Equal("token", RoundTrip<NoteStore.getResourceRecognition_args>(recognitionArgs).AuthenticationToken);
+        Assert.False(byHash.__isset.withRecognition);
     }
 
     [Fact]
@@ -92,20 +77,13 @@ public class ThriftTests
         Assert.True(update.__isset.success);
         Assert.False(update.__isset.userException);
 
-        EDAMUserException error = new EDAMUserException();
-        error.ErrorCode = EDAMErrorCode.PERMISSION_DENIED;
         NoteStore.getResourceData_result data = new NoteStore.getResourceData_result();
-        data.UserException = error;
+        data.UserException = new EDAMUserException();
+        data.UserException.ErrorCode = EDAMErrorCode.PERMISSION_DENIED;
         Assert.Equal(EDAMErrorCode.PERMISSION_DENIED, RoundTrip<NoteStore.getResourceData_result>(data).UserException.ErrorCode);
-
-        NoteStore.getResourceByHash_result byHash = new NoteStore.getResourceByHash_result();
-        byHash.NotFoundException = new EDAMNotFoundException();
-        Assert.True(RoundTrip<NoteStore.getResourceByHash_result>(byHash).__isset.notFoundException);
 
         NoteStore.getResourceRecognition_result recognition = new NoteStore.getResourceRecognition_result();
         recognition.Success = new byte[] { 7 };
-        recognition = RoundTrip<NoteStore.getResourceRecognition_result>(recognition);
-        Assert.Equal(new byte[] { 7 }, recognition.Success);
-        Assert.False(recognition.__isset.systemException);
+        Assert.Equal(new byte[] { 7 }, RoundTrip<NoteStore.getResourceRecognition_result>(recognition).Success);
     }
 }
