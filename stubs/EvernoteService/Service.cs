@@ -23,7 +23,7 @@ namespace EvernoteService
     public class Service : IDisposable
     {
         public const long UploadLimit = 62914560;
-        public const string ShardId = "s1";
+        private const string ShardId = "s1";
 
         public readonly List<Notebook> Notebooks = new List<Notebook>();
         public readonly List<Note> Notes = new List<Note>();
