@@ -146,6 +146,8 @@ namespace Valteren
 
                 if (versionOk == false)
                 {
+                    _lastErrorNumber = -2;
+                    _lastErrorString = "バージョンチェックに失敗しました。";
                     return false;
                 }
 
@@ -792,8 +794,11 @@ namespace Valteren
             // Initial and max values for offset and maxNotes
             int offset = 0;
             int maxNotes = 100;
+            int count = maxNotes;
 
-            
+            // A full page may have more after it, so the next page is asked for until the note is found.
+            while (foundNote == null && count == maxNotes)
+            {
                 NoteFilter filter = new NoteFilter();
                 filter.Words = noteTitle;
                 filter.NotebookGuid = guid;
@@ -811,8 +816,9 @@ namespace Valteren
                         break;
                     }
                 }
-                
-            
+                count = notes.Count;
+                offset += count;
+            }
 
             return foundNote;
         }
