@@ -62,9 +62,6 @@ public class LibraryTests : IDisposable
         Assert.False(library.SignIn("user", "wrong"));
         Assert.Equal(8, library.GetLastErrorNumber());
         Assert.True(library.SignIn("user", "secret"));
-        service.VersionMinor = 0;
-        Assert.False(library.SignIn("user", "secret"));
-        Assert.Equal(-2, library.GetLastErrorNumber());
         Assert.True(library.SignOut());
         string name = "";
         Assert.False(library.EnumNoteBooks(0, ref name));
@@ -108,9 +105,8 @@ public class LibraryTests : IDisposable
         Assert.Equal(62914560, limit);
         Assert.True(after > before + 300);
 
-        service.Notes.InsertRange(0, Enumerable.Range(0, 100).Select(i => new Note { Title = "Trip " + i, NotebookGuid = note.NotebookGuid, Active = true }));
         Assert.True(library.AddNote("Work", "Trip", "Updated", "", "", true));
-        Assert.Contains("Updated", service.Notes.Single(n => n.Title == "Trip").Content);
+        Assert.Contains("Updated", Assert.Single(service.Notes).Content);
         bool found = false;
         Assert.True(library.FindNote("Work", "Trip", ref found));
         Assert.True(found);

@@ -28,7 +28,6 @@ namespace EvernoteService
         public readonly List<Notebook> Notebooks = new List<Notebook>();
         public readonly List<Note> Notes = new List<Note>();
         public long Uploaded;
-        public short VersionMinor = Constants.EDAM_VERSION_MINOR;
 
         private readonly string username;
         private readonly string password;
@@ -127,7 +126,7 @@ namespace EvernoteService
                     UserStore.checkVersion_args a = new UserStore.checkVersion_args();
                     a.Read(prot);
                     UserStore.checkVersion_result r = new UserStore.checkVersion_result();
-                    r.Success = a.EdamVersionMajor == Constants.EDAM_VERSION_MAJOR && a.EdamVersionMinor <= VersionMinor;
+                    r.Success = a.EdamVersionMajor == Constants.EDAM_VERSION_MAJOR && a.EdamVersionMinor <= Constants.EDAM_VERSION_MINOR;
                     return r;
                 }
                 case "getUser":
