@@ -19,7 +19,7 @@ namespace Valteren
     /// </summary>
     public class EvernoteLibrary
     {
-        public static IntPtr _hWnd = (IntPtr)0;
+        public static IntPtr _hWnd = IntPtr.Zero;
         public static int _msg = 0;
 
         static string _evernoteHost = "";
@@ -57,7 +57,7 @@ namespace Valteren
         /// </summary>
         public bool InitProperty(string evernoteHost, string consumerKey, string consumerSecret,string oauthToken)
         {
-            _hWnd = (IntPtr)0;
+            _hWnd = IntPtr.Zero;
             _msg = 0;
 
             try
@@ -130,7 +130,7 @@ namespace Valteren
         /// </summary>
         public bool SignIn(string userName,string passWord)
         {
-            _hWnd = (IntPtr)0;
+            _hWnd = IntPtr.Zero;
             _msg = 0;
             try
             {
@@ -181,7 +181,7 @@ namespace Valteren
         /// </summary>
         public bool SignOut()
         {
-            _hWnd = (IntPtr)0;
+            _hWnd = IntPtr.Zero;
             _msg = 0;
             try
             {
@@ -215,7 +215,7 @@ namespace Valteren
         /// </summary>
         public bool EnumNoteBooks(int nTarget,ref string notes)
         {
-            _hWnd = (IntPtr)0;
+            _hWnd = IntPtr.Zero;
             _msg = 0;
 
             try
@@ -295,7 +295,7 @@ namespace Valteren
         /// </summary>
         public bool AddTagName(string tagName,bool bFirst)
         {
-            _hWnd = (IntPtr)0;
+            _hWnd = IntPtr.Zero;
             _msg = 0;
 
             try
@@ -321,7 +321,7 @@ namespace Valteren
 
         public bool AddNote(string targetNoteBook,string noteTitle,string noteString,string imgPath1,string imgPath2,bool bUpdate)
         {
-            _hWnd = (IntPtr)0;
+            _hWnd = IntPtr.Zero;
             _msg = 0;
 
             try
@@ -517,7 +517,7 @@ namespace Valteren
 
         public bool AddNoteFile(IntPtr hWnd, int umsg, string targetNoteBook, string noteTitle, string fileTitle, string mimeType, string filePath, bool bUpdate)
         {
-            _hWnd = (IntPtr)0;
+            _hWnd = IntPtr.Zero;
             _msg = 0;
 
             try
@@ -646,7 +646,7 @@ namespace Valteren
                     noteStore.createNote(_oauthToken, myNote);
                 }
 
-                _hWnd = (IntPtr)0;
+                _hWnd = IntPtr.Zero;
                 _msg = 0;
             }
             catch (EDAMUserException e)
@@ -676,7 +676,7 @@ namespace Valteren
         /// </summary>
         public bool FindNote(string targetNoteBook, string noteTitle,ref bool bFind)
         {
-            _hWnd = (IntPtr)0;
+            _hWnd = IntPtr.Zero;
             _msg = 0;
 
             try
@@ -741,7 +741,7 @@ namespace Valteren
         /// </summary>
         public bool GetUploadLimit(ref long UploadLimit, ref long Uploaded)
         {
-            _hWnd = (IntPtr)0;
+            _hWnd = IntPtr.Zero;
             _msg = 0;
             try
             {
