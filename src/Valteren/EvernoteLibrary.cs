@@ -339,13 +339,13 @@ namespace Valteren
                 List<Notebook> notebooks = noteStore.listNotebooks(_oauthToken);
 
                 Notebook targetNoteBookInstance = null;
-                foreach (Notebook note in notebooks)
+                foreach (Notebook notebook in notebooks)
                 {
                     // The notebook is matched by exact, case-sensitive name. If none matches, a
                     // notebook with that name is created.
-                    if (targetNoteBook.Equals(note.Name))
+                    if (targetNoteBook.Equals(notebook.Name))
                     {
-                        targetNoteBookInstance = note;
+                        targetNoteBookInstance = notebook;
                         break;
                     }
                 }
@@ -535,11 +535,11 @@ namespace Valteren
                 List<Notebook> notebooks = noteStore.listNotebooks(_oauthToken);
 
                 Notebook targetNoteBookInstance = null;
-                foreach (Notebook note in notebooks)
+                foreach (Notebook notebook in notebooks)
                 {
-                    if (targetNoteBook.Equals(note.Name))
+                    if (targetNoteBook.Equals(notebook.Name))
                     {
-                        targetNoteBookInstance = note;
+                        targetNoteBookInstance = notebook;
                         break;
                     }
                 }
@@ -698,11 +698,11 @@ namespace Valteren
                 List<Notebook> notebooks = noteStore.listNotebooks(_oauthToken);
 
                 Notebook targetNoteBookInstance = null;
-                foreach (Notebook note in notebooks)
+                foreach (Notebook notebook in notebooks)
                 {
-                    if (targetNoteBook.Equals(note.Name))
+                    if (targetNoteBook.Equals(notebook.Name))
                     {
-                        targetNoteBookInstance = note;
+                        targetNoteBookInstance = notebook;
                         break;
                     }
                 }
