@@ -550,33 +550,33 @@ namespace Valteren
                     targetNoteBookInstance = noteStore.createNotebook(_oauthToken, targetNoteBookInstance);
                 }
 
-                //image
-                byte[] imageData = null;
-                byte[] hashImage = null;
-                string hashHexImage = null;
+                //file
+                byte[] fileData = null;
+                byte[] hashFile = null;
+                string hashHexFile = null;
 
-                Data dataImage = null;
-                Resource resImage = null;
+                Data dataFile = null;
+                Resource resFile = null;
 
                 if (filePath.Length > 0)
                 {
                     Stream stream = File.OpenRead(filePath);
-                    imageData = readFully(stream);
-                    hashImage = new MD5CryptoServiceProvider().ComputeHash(imageData);
-                    hashHexImage = BitConverter.ToString(hashImage).Replace("-", "").ToLower();
-                    dataImage = new Data();
-                    dataImage.Size = imageData.Length;
-                    dataImage.BodyHash = hashImage;
-                    dataImage.Body = imageData;
+                    fileData = readFully(stream);
+                    hashFile = new MD5CryptoServiceProvider().ComputeHash(fileData);
+                    hashHexFile = BitConverter.ToString(hashFile).Replace("-", "").ToLower();
+                    dataFile = new Data();
+                    dataFile.Size = fileData.Length;
+                    dataFile.BodyHash = hashFile;
+                    dataFile.Body = fileData;
 
-                    resImage = new Resource();
+                    resFile = new Resource();
                     // The same mimeType is used for the resource and for the en-media type,
                     // keeping the two consistent.
-                    resImage.Mime = mimeType;
-                    resImage.Data = dataImage;
-                    resImage.Attributes = new ResourceAttributes();
+                    resFile.Mime = mimeType;
+                    resFile.Data = dataFile;
+                    resFile.Attributes = new ResourceAttributes();
                     // fileTitle becomes the attachment's file name. The note title is separate.
-                    resImage.Attributes.FileName = fileTitle;
+                    resFile.Attributes.FileName = fileTitle;
                     stream.Close();
                 }
 
@@ -610,10 +610,10 @@ namespace Valteren
 
 
 
-                if (resImage != null)
+                if (resFile != null)
                 {
                     myNote.Content +=
-                    "<en-media type=\"" + mimeType + "\" hash=\"" + hashHexImage + "\"/><br/><br/>";
+                    "<en-media type=\"" + mimeType + "\" hash=\"" + hashHexFile + "\"/><br/><br/>";
                 }
 
 
@@ -621,9 +621,9 @@ namespace Valteren
 
                 // Create resource for file in note
                 myNote.Resources = new List<Resource>();
-                if (resImage != null)
+                if (resFile != null)
                 {
-                    myNote.Resources.Add(resImage);
+                    myNote.Resources.Add(resFile);
                 }
 
 
