@@ -1,12 +1,5 @@
 using System;
 using System.IO;
-using Thrift.Transport;
-using Thrift.Protocol;
-using Evernote.EDAM.Type;
-using Evernote.EDAM.NoteStore;
-using Evernote.EDAM.UserStore;
-using Evernote.EDAM.Error;
-using System.Security.Cryptography;
 
 
 namespace Thrift.Transport
